@@ -146,6 +146,9 @@ namespace Screenshot
             {
             }
             pbCapture.Image = bmp;
+            // Mono sizes an AutoSize picture box only when it lays out a shown form; the stamps
+            // below are placed from its size now.
+            pbCapture.Size = pbCapture.PreferredSize;
 
                 //incluimos fecha en la imagen para que los sistemas IA la tomen en cuenta y no controle la imagen o modifique la fecha
                 if (frmHome.ponerfecha == "SI")
@@ -273,9 +276,7 @@ namespace Screenshot
                     // Set only when the dialog is accepted. It stays empty on cancel, and that
                     // empty value is what skips Mostrar_Grabacion below.
                     ruta = Path.GetDirectoryName(savefiledialog1.FileName);
-                    // Image.Save with only a path keeps the image's own format, not the extension
-                    // picked in the filter.
-                    pbCapture.Image.Save(savefiledialog1.FileName);
+                    pbCapture.Image.Save(savefiledialog1.FileName, new[] { ImageFormat.Png, ImageFormat.Jpeg, ImageFormat.Bmp }[savefiledialog1.FilterIndex - 1]);
                 }
                 this.Hide();
                    
@@ -373,6 +374,7 @@ namespace Screenshot
                     graphics.CopyFromScreen(rect.Left, rect.Top, 0, 0, pbCapture.Size, CopyPixelOperation.SourceCopy);
                     // Updates captura2.jpeg so the Paint editor can open the annotated image.
                     bmp.Save(Path.GetTempPath() + "captura2.jpeg", ImageFormat.Jpeg);
+                    frmHome.porcaptura = "SI";
                     pbCapture.Image = bmp;
                     pbCapture.Refresh();
                     System.Windows.Forms.Clipboard.SetImage(pbCapture.Image);
@@ -406,9 +408,7 @@ namespace Screenshot
                     nombrefich0 = "Captura_" + fecha + ".png";
 
 
-                    // RutaAGuardar is joined with a backslash, so it is expected without a
-                    // trailing one.
-                    string nombrecompleto = frmHome.RutaAGuardar + "\\" + nombrefich0;
+                    string nombrecompleto = Path.Combine(frmHome.RutaAGuardar, nombrefich0);
                     //guardar la imagen
                     pbCapture.Image.Save(nombrecompleto);
                     Close();
@@ -440,7 +440,7 @@ namespace Screenshot
                     if (savefiledialog1.ShowDialog() == DialogResult.OK)
                     {
                         ruta = Path.GetDirectoryName(savefiledialog1.FileName);
-                        pbCapture.Image.Save(savefiledialog1.FileName);
+                        pbCapture.Image.Save(savefiledialog1.FileName, new[] { ImageFormat.Png, ImageFormat.Jpeg, ImageFormat.Bmp }[savefiledialog1.FilterIndex - 1]);
                     }
 
                     if (ruta != "")
@@ -792,7 +792,7 @@ namespace Screenshot
             
         }
         /// <summary>
-        /// Sends word to the public Google translate endpoint with the source language detected,
+        /// Sends word to the translate endpoint in UrlTraductor with the source language detected,
         /// and returns only the first translated segment. Network errors propagate to the caller,
         /// and only parse failures return "Error".
         /// </summary>
@@ -801,7 +801,7 @@ namespace Screenshot
         {
             string target = frmHome.ElIdiomaTraductor; //language to try
             string source = "auto";
-            string url = "https://translate.googleapis.com/translate_a/single?client=gtx&sl="
+            string url = frmHome.UrlTraductor + "?client=gtx&sl="
                 + source + "&tl=" + target + "&dt=t&q=" + WebUtility.UrlEncode(word);
             WebClient webClient = new WebClient();
             webClient.Encoding = Encoding.UTF8;
@@ -940,6 +940,7 @@ namespace Screenshot
                     Graphics graphics = Graphics.FromImage(bmp);
                     graphics.CopyFromScreen(rect.Left, rect.Top, 0, 0, pbCapture.Size, CopyPixelOperation.SourceCopy);
                     bmp.Save(Path.GetTempPath() + "captura2.jpeg", ImageFormat.Jpeg);
+                    frmHome.porcaptura = "SI";
                     pbCapture.Image = bmp;
                     pbCapture.Refresh();
                     System.Windows.Forms.Clipboard.SetImage(pbCapture.Image);
