@@ -60,6 +60,8 @@ namespace Screenshot
         private Point mouseDownPosition = Point.Empty;
         private Point mouseMovePosition = Point.Empty;
         readonly List<Tuple<Point, Point>> lines = new();
+        // The formats of the save dialog's filter, in its order.
+        private static readonly ImageFormat[] formatos = { ImageFormat.Png, ImageFormat.Jpeg, ImageFormat.Bmp };
         private frmHome home = new frmHome();
         private System.ComponentModel.IContainer components = null;
 
@@ -276,7 +278,7 @@ namespace Screenshot
                     // Set only when the dialog is accepted. It stays empty on cancel, and that
                     // empty value is what skips Mostrar_Grabacion below.
                     ruta = Path.GetDirectoryName(savefiledialog1.FileName);
-                    pbCapture.Image.Save(savefiledialog1.FileName, new[] { ImageFormat.Png, ImageFormat.Jpeg, ImageFormat.Bmp }[savefiledialog1.FilterIndex - 1]);
+                    pbCapture.Image.Save(savefiledialog1.FileName, formatos[savefiledialog1.FilterIndex - 1]);
                 }
                 this.Hide();
                    
@@ -440,7 +442,7 @@ namespace Screenshot
                     if (savefiledialog1.ShowDialog() == DialogResult.OK)
                     {
                         ruta = Path.GetDirectoryName(savefiledialog1.FileName);
-                        pbCapture.Image.Save(savefiledialog1.FileName, new[] { ImageFormat.Png, ImageFormat.Jpeg, ImageFormat.Bmp }[savefiledialog1.FilterIndex - 1]);
+                        pbCapture.Image.Save(savefiledialog1.FileName, formatos[savefiledialog1.FilterIndex - 1]);
                     }
 
                     if (ruta != "")

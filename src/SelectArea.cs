@@ -76,8 +76,7 @@ namespace Screenshot
         {
             if (arrastrando)
             {
-                using Pen pen = new(Color.Red, 1);
-                e.Graphics.DrawRectangle(pen, area);
+                e.Graphics.DrawRectangle(Pens.Red, area);
             }
         }
 
