@@ -62,11 +62,12 @@ namespace Screenshot.Tests
         [Fact]
         public void StampsFromTheSettingsAreDrawnIntoTheCapture()
         {
+            string logoFile = System.AppDomain.CurrentDomain.BaseDirectory + "logo.png";
             Show(Blue, new Rectangle(100, 100, 300, 200));
             using (Bitmap logo = new(20, 20))
             {
                 Graphics.FromImage(logo).Clear(Color.Lime);
-                logo.Save(System.AppDomain.CurrentDomain.BaseDirectory + "logo.png");
+                logo.Save(logoFile);
             }
             frmHome.PonerMarco = "SI";
             frmHome.ponerfecha = "SI";
@@ -84,7 +85,7 @@ namespace Screenshot.Tests
             }
             finally
             {
-                File.Delete(System.AppDomain.CurrentDomain.BaseDirectory + "logo.png");
+                File.Delete(logoFile);
             }
         }
 
