@@ -120,7 +120,7 @@ namespace Screenshot
             {
                 Rectangle rect = new(x, y, w, h);
                 bmp = new Bitmap(rect.Width, rect.Height);
-                Graphics g = Graphics.FromImage(bmp);
+                using Graphics g = Graphics.FromImage(bmp);
                 // The bitmap is w by h, but the copy uses s. Pixels of s beyond the bitmap are
                 // dropped, and a smaller s leaves the rest of the bitmap blank.
                 g.CopyFromScreen(rect.Left, rect.Top, 0, 0, s, CopyPixelOperation.SourceCopy);
@@ -137,15 +137,16 @@ namespace Screenshot
                     using Graphics loadgraph = Graphics.FromImage(bmp);
                     // The 2px pen is centred on the rectangle edge, so about 1px of frame lands
                     // inside the image on the top and left.
-                    Pen pen = new(Color.DarkGray, 2);  // El grosor del marco se establece en 2px
+                    using Pen pen = new(Color.DarkGray, 2);  // El grosor del marco se establece en 2px
                     loadgraph.DrawRectangle(pen, 0, 0, rect.Width, rect.Height);
                 }
 
                     //save temporal to adding date or watermark
                     bmp.Save(Path.GetTempPath() + "captura.jpeg", ImageFormat.Jpeg);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("Se ha producido un error al realizar la captura. Error: " + ex.Message);
             }
             pbCapture.Image = bmp;
             // Mono sizes an AutoSize picture box only when it lays out a shown form; the stamps
@@ -155,18 +156,18 @@ namespace Screenshot
                 //incluimos fecha en la imagen para que los sistemas IA la tomen en cuenta y no controle la imagen o modifique la fecha
                 if (frmHome.ponerfecha == "SI")
                 {
-                    // Any failure above is swallowed, so bmp may still be blank or partly drawn
-                    // when it is shown here.
+                    // After a failure above, shown to the user, bmp may still be blank or partly
+                    // drawn when it is shown here.
                     string tpmfolder = Path.GetTempPath();
                     Bitmap bitmap = new(pbCapture.Width, pbCapture.Height);
                     bitmap.MakeTransparent();
                     PictureBox picturebox1 = new PictureBox();
                     // Draws straight into bmp, so the date becomes part of the capture that is
                     // shown, copied and saved.
-                    Graphics graph = Graphics.FromImage(bmp);
+                    using Graphics graph = Graphics.FromImage(bmp);
                     // Establece el tamaño del PictureBox y la imagen en blanco
                     picturebox1.Size = new Size(pbCapture.Width, pbCapture.Height);
-                    Font font = new Font("Arial", 10);
+                    using Font font = new Font("Arial", 10);
                     // Anchored 150px from the right and 20px from the bottom of pbCapture. With
                     // AutoSize this is the image size, so a 589x355 capture puts the date at (439,
                     // 335).
@@ -178,11 +179,12 @@ namespace Screenshot
                     graph.FillRectangle(Brushes.Black, rectf);
                     graph.DrawString(DateTime.Now.ToString(), font, Brushes.White, point);
                     picturebox1.Image = bmp;
-                    // Image.FromFile keeps captura.jpeg locked for as long as that image lives.
+                    // Image.FromFile keeps captura.jpeg locked until that image is disposed below.
                     picturebox1.BackgroundImage = Image.FromFile(Path.GetTempPath() + "captura.jpeg");
                     // Holds PNG data under a .jpeg name. Paint reads this file when the date is
                     // on.
                     picturebox1.Image.Save(Path.GetTempPath() + "captura2.jpeg", ImageFormat.Png);
+                    picturebox1.BackgroundImage.Dispose();
                     pbCapture.Image = bmp;
                 }
 
@@ -197,12 +199,12 @@ namespace Screenshot
                 try
                 { 
                     picturebox2.Size = new Size(pbCapture.Width, pbCapture.Height);
-                    Graphics graph = Graphics.FromImage(bmp);
+                    using Graphics graph = Graphics.FromImage(bmp);
                     picturebox2.Size = new Size(pbCapture.Width, pbCapture.Height);
 
                     if (frmHome.marcaagua != "")
                     {
-                        Font font2 = new Font("Arial", 10);
+                        using Font font2 = new Font("Arial", 10);
                         // Placed 40px from the bottom, one text line above the date, so the two do
                         // not overlap.
                         Point point2 = new Point(pbCapture.Width - 150, pbCapture.Height - 40);
@@ -243,6 +245,7 @@ namespace Screenshot
                         {
                             picturebox2.Image.Save(Path.GetTempPath() + "captura2.jpeg", ImageFormat.Png);
                         }
+                        picturebox2.BackgroundImage.Dispose();
                     }
                     else { throw new Exception(); }
                 }
@@ -372,7 +375,7 @@ namespace Screenshot
                     // bmp is overwritten right after by the screen copy, which decides the final
                     // pixels.
                     pbCapture.DrawToBitmap(bmp, pbCapture.ClientRectangle);
-                    Graphics graphics = Graphics.FromImage(bmp);
+                    using Graphics graphics = Graphics.FromImage(bmp);
                     graphics.CopyFromScreen(rect.Left, rect.Top, 0, 0, pbCapture.Size, CopyPixelOperation.SourceCopy);
                     // Updates captura2.jpeg so the Paint editor can open the annotated image.
                     bmp.Save(Path.GetTempPath() + "captura2.jpeg", ImageFormat.Jpeg);
@@ -569,7 +572,7 @@ namespace Screenshot
                 textBox1.Text = "";
                 frmHome.moslogo = "NO";
                ZXing.BarcodeReader reader = new ZXing.BarcodeReader();
-                Bitmap bitmap = Image.FromFile(Path.GetTempPath() + "captura.jpeg") as Bitmap;
+                using Bitmap bitmap = Image.FromFile(Path.GetTempPath() + "captura.jpeg") as Bitmap;
                var result = reader.Decode(bitmap);
 
                 if (result != null)
@@ -666,12 +669,12 @@ namespace Screenshot
         }
 
         /// <summary>
-        /// A left press both starts a window drag and, with the text tool on, places the text box
-        /// 10px below the click.
+        /// A left press starts a window drag unless the arrow tool is on, whose drag draws the
+        /// arrow. With the text tool on, it places the text box 10px below the click.
         /// </summary>
         private void pbCapture_MouseDown(object sender, MouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Left)
+            if (e.Button == MouseButtons.Left && !Botonflecha.Checked)
             {
                 ReleaseCapture();
                 SendMessage(this.Handle, WM_NCLBUTTONDOWN, HTCAPTION, 0);
@@ -683,8 +686,9 @@ namespace Screenshot
                 //insertar cuadrao de texto
                 Ttexto.Focus();
                 Ttexto.Visible = true;
-                Ttexto.Left = e.X;
-                Ttexto.Top = e.Y+10;
+                // e is relative to the picture, and the text box sits on the form.
+                Ttexto.Left = e.X + pbCapture.Left;
+                Ttexto.Top = e.Y + pbCapture.Top + 10;
                 // The text box spans the picture width minus 42px, so it stays inside the picture.
                 Ttexto.Width = pbCapture.Width-42;
                 if (Ttexto.Width<pbCapture.Width==true)
@@ -769,14 +773,16 @@ namespace Screenshot
                 mycmd.StartInfo = cmdStartInfo;
 
                 mycmd.Start();
-                // The result is read from the output file, so the tool must finish first.
+                // Both redirected streams are drained while the tool runs, so it never blocks on
+                // a full pipe. The result is read from the output file, so the tool must finish first.
+                mycmd.BeginOutputReadLine();
+                mycmd.BeginErrorReadLine();
                 mycmd.WaitForExit();
 
                 textBox1.Visible = true;
                 label1.Visible = true;
                 COCR.Visible = true;
 
-                mycmd.BeginOutputReadLine();
                 mycmd.WaitForExit();
                 // Every character that is not a letter, digit, underscore or whitespace becomes a
                 // space, since \w covers letters of any script.
@@ -795,8 +801,8 @@ namespace Screenshot
         }
         /// <summary>
         /// Sends word to the translate endpoint in UrlTraductor with the source language detected,
-        /// and returns only the first translated segment. Network errors propagate to the caller,
-        /// and only parse failures return "Error".
+        /// and returns its translated segments joined. Network errors propagate to the caller,
+        /// and only a reply with no segment returns "Error".
         /// </summary>
         public string Translate(string word)
         //traduccion
@@ -810,11 +816,14 @@ namespace Screenshot
             var result = webClient.DownloadString(url);
             try
             {
-                // The reply begins with three brackets and a quote, 4 characters in all, so the
-                // text runs from index 4 to the next quote. Any segment after the first is
-                // dropped.
-                result = result.Substring(4, result.IndexOf("\"", 4, StringComparison.Ordinal) - 4);
-                return result;
+                // Each segment of the reply opens with [" and holds its translated text up to the
+                // next quote, then a comma and the text it came from.
+                string traduccion = "";
+                foreach (System.Text.RegularExpressions.Match segmento in System.Text.RegularExpressions.Regex.Matches(result, "\\[\"([^\"]*)\","))
+                {
+                    traduccion += segmento.Groups[1].Value;
+                }
+                return traduccion != "" ? traduccion : "Error";
             }
             catch
             {
@@ -848,9 +857,10 @@ namespace Screenshot
                 }
                 textBox2.Visible = true;
             }
-            catch 
+            catch (Exception ex)
             {
-                
+                textBox2.Text = "No se ha podido traducir. Error: " + ex.Message;
+                textBox2.Visible = true;
             }
         }
 
@@ -939,7 +949,7 @@ namespace Screenshot
                     Bitmap bitmap = new(pbCapture.ClientSize.Width, pbCapture.ClientSize.Height);
                     Rectangle rect = new Rectangle(pbCapture.Location.X + Left + 1, pbCapture.Location.Y + Top + 1, pbCapture.Width, pbCapture.Height);
                     pbCapture.DrawToBitmap(bmp, pbCapture.ClientRectangle);
-                    Graphics graphics = Graphics.FromImage(bmp);
+                    using Graphics graphics = Graphics.FromImage(bmp);
                     graphics.CopyFromScreen(rect.Left, rect.Top, 0, 0, pbCapture.Size, CopyPixelOperation.SourceCopy);
                     bmp.Save(Path.GetTempPath() + "captura2.jpeg", ImageFormat.Jpeg);
                     frmHome.porcaptura = "SI";

@@ -1,9 +1,11 @@
 #!/usr/bin/env python3
 """Stand-in for the translation endpoint that Save's Translate asks, which this machine cannot
 reach. It does not translate: GET /translate_a/single?client=gtx&sl=...&tl=X&dt=t&q=Y gets the
-endpoint's reply form, its translation being the query marked with the target language, "[X] Y".
+endpoint's reply form: Y cut into sentences and lines, one segment each, every one translated as
+itself marked with the target language, "[X] sentence".
 Usage: translate_server.py PORT (it listens on 127.0.0.1)."""
 import json
+import re
 import sys
 from http.server import BaseHTTPRequestHandler, HTTPServer
 from urllib.parse import parse_qs, urlsplit
@@ -17,7 +19,8 @@ class Handler(BaseHTTPRequestHandler):
             return
         args = parse_qs(url.query)
         target, query = args.get("tl", [""])[0], args.get("q", [""])[0]
-        reply = [[["[%s] %s" % (target, query), query, None, None, 1]], None, "auto"]
+        sentences = [s for s in re.findall(r"[^.!?\n]*[.!?\n]*\s*", query) if s] or [query]
+        reply = [[["[%s] %s" % (target, s), s, None, None, 1] for s in sentences], None, "auto"]
         body = json.dumps(reply, ensure_ascii=False, separators=(",", ":")).encode("utf-8")
         self.send_response(200)
         self.send_header("Content-Type", "application/json; charset=utf-8")

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Drawing;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -56,19 +57,45 @@ namespace Screenshot.Tests
             Assert.Equal("Screenshot 4.5 QR", Field<TextBox>(save, "textBox1").Text);
         }
 
-        [Fact]
-        public void OcrReadsTheWordsCopiesThemAndTranslatesThem()
+        private static Save Ocr()
         {
             frmHome.ElIdiomaOCR = "Spanish";
-            frmHome.ElIdiomaTraductor = "en";
             Label words = new() { Text = "HOLA MUNDO", Font = new Font("DejaVu Sans", 36, FontStyle.Bold), ForeColor = Color.Black, AutoSize = true, Location = new Point(20, 50) };
             Show(Color.White, Area, words);
             Save save = Capture(Area);
             Click(save, "toolStripLabel1");
+            return save;
+        }
+
+        [Fact]
+        public void OcrReadsTheWordsCopiesThemAndTranslatesThem()
+        {
+            frmHome.ElIdiomaTraductor = "en";
+            Save save = Ocr();
             string text = Field<TextBox>(save, "textBox1").Text;
             Assert.Equal("HOLA MUNDO", text.Trim());
             Assert.Equal(text, Clipboard.GetText());
             Assert.StartsWith("[en] HOLA MUNDO", Field<TextBox>(save, "textBox2").Text);
+        }
+
+        [Fact]
+        public void OcrDrainsAToolThatWritesMoreThanAPipeHolds()
+        {
+            // The tool writes 200 KB to each stream first. Left unread, it stops on the full pipe
+            // and gives up after 10 s without writing its output file.
+            string tool = AppDomain.CurrentDomain.BaseDirectory + "OCR/Capture2Text_CLI.exe";
+            File.Copy(tool, tool + ".real", true);
+            File.Delete(Temp + "salidaOCR.txt");
+            try
+            {
+                File.WriteAllText(tool, "#!/bin/sh\ntimeout 10 head -c 200000 /dev/zero && timeout 10 head -c 200000 /dev/zero >&2 && exec \"$0.real\" \"$@\"\n");
+                Assert.Equal("HOLA MUNDO", Field<TextBox>(Ocr(), "textBox1").Text.Trim());
+            }
+            finally
+            {
+                File.Copy(tool + ".real", tool, true);
+                File.Delete(tool + ".real");
+            }
         }
 
         [Fact]
@@ -77,9 +104,9 @@ namespace Screenshot.Tests
             Save save = Capture(Area);
             TextBox text = Field<TextBox>(save, "textBox1");
             TextBox translation = Field<TextBox>(save, "textBox2");
-            text.Text = "buenos días";
+            text.Text = "buenos días. hasta luego";
             Field<ComboBox>(save, "CidiomaTraductor").SelectedItem = "fr";
-            Assert.Equal("[fr] buenos días", translation.Text);
+            Assert.Equal("[fr] buenos días. [fr] hasta luego", translation.Text);
             Assert.Equal("fr", frmHome.ElIdiomaTraductor);
 
             text.Text = "Resultado QR escaneado - Result scanner QR.";

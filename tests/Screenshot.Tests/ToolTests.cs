@@ -25,7 +25,7 @@ namespace Screenshot.Tests
             Call(save, "pbCapture_MouseDown", save.pbCapture, Mouse(40, 30));
             TextBox text = Field<TextBox>(save, "Ttexto");
             Assert.True(text.Visible);
-            Assert.Equal(new Point(40, 40), text.Location);
+            Assert.Equal(new Point(40, 65), text.Location);
             text.Text = "hola";
             Pump();
             Click(save, "Bguardar");
