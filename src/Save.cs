@@ -158,7 +158,6 @@ namespace Screenshot
                 {
                     // After a failure above, shown to the user, bmp may still be blank or partly
                     // drawn when it is shown here.
-                    string tpmfolder = Path.GetTempPath();
                     Bitmap bitmap = new(pbCapture.Width, pbCapture.Height);
                     bitmap.MakeTransparent();
                     PictureBox picturebox1 = new PictureBox();
@@ -191,7 +190,6 @@ namespace Screenshot
             // An empty marcaagua and any moslogo other than "SI" skip the whole block.
             if (frmHome.marcaagua != "" || frmHome.moslogo == "SI")
             {
-                string tmpfolder = Path.GetTempPath();
                 Bitmap bitmap = new(pbCapture.Width, pbCapture.Height);
                 bitmap.MakeTransparent();
                 PictureBox picturebox2 = new();
