@@ -89,7 +89,7 @@ namespace Screenshot
         private ToolStripButton Bguardar;
         public ToolStripButton toolStripButton2;
         private ToolStripSeparator toolStripSeparator10;
-        private ToolStripButton toolStripLabel1;
+        private ToolStripButton BotonOCR;
         private ToolStripButton toolStripButton7;
         private ToolStripSeparator toolStripSeparator11;
         private TextBox textBox2;
@@ -741,7 +741,7 @@ namespace Screenshot
         /// salidaOCR.txt in the temp folder. The text is then cleaned, copied to the clipboard and
         /// translated.
         /// </summary>
-        private void toolStripLabel1_Click(object sender, EventArgs e)
+        private void BotonOCR_Click(object sender, EventArgs e)
         {
             try
             {
@@ -933,7 +933,7 @@ namespace Screenshot
             Botonflecha.Checked = false;
         }
 
-        private void toolStripButton7_Click_1(object sender, EventArgs e)
+        private void Bguardar_Click(object sender, EventArgs e)
         {
             //guardar 
             this.Focus();
@@ -1002,7 +1002,7 @@ namespace Screenshot
 
         }
 
-        private void Bflecha(object sender, EventArgs e)
+        private void Botonflecha_Click(object sender, EventArgs e)
         {
             BotonTexto.Checked = false;
         }
@@ -1025,7 +1025,7 @@ namespace Screenshot
             this.toolStripSeparator4 = new ToolStripSeparator();
             this.toolStripButton4 = new ToolStripButton();
             this.toolStripSeparator10 = new ToolStripSeparator();
-            this.toolStripLabel1 = new ToolStripButton();
+            this.BotonOCR = new ToolStripButton();
             this.toolStripSeparator3 = new ToolStripSeparator();
             this.toolStripButton7 = new ToolStripButton();
             this.toolStripSeparator11 = new ToolStripSeparator();
@@ -1098,7 +1098,7 @@ namespace Screenshot
             this.toolStripSeparator4,
             this.toolStripButton4,
             this.toolStripSeparator10,
-            this.toolStripLabel1,
+            this.BotonOCR,
             this.toolStripSeparator3,
             this.toolStripButton7,
             this.toolStripSeparator11,
@@ -1146,14 +1146,14 @@ namespace Screenshot
             this.toolStripSeparator10.Name = "toolStripSeparator10";
             this.toolStripSeparator10.Size = new Size(6, 25);
             // 
-            // toolStripLabel1
+            // BotonOCR
             // 
-            this.toolStripLabel1.Image = global::Screenshot.Properties.Resources.ocr;
-            this.toolStripLabel1.ImageTransparentColor = Color.Magenta;
-            this.toolStripLabel1.Name = "toolStripLabel1";
-            this.toolStripLabel1.Size = new Size(58, 22);
-            this.toolStripLabel1.Text = "OCR ";
-            this.toolStripLabel1.Click += new EventHandler(this.toolStripLabel1_Click);
+            this.BotonOCR.Image = global::Screenshot.Properties.Resources.ocr;
+            this.BotonOCR.ImageTransparentColor = Color.Magenta;
+            this.BotonOCR.Name = "BotonOCR";
+            this.BotonOCR.Size = new Size(58, 22);
+            this.BotonOCR.Text = "OCR ";
+            this.BotonOCR.Click += new EventHandler(this.BotonOCR_Click);
             // 
             // toolStripSeparator3
             // 
@@ -1228,7 +1228,7 @@ namespace Screenshot
             this.Botonflecha.Name = "Botonflecha";
             this.Botonflecha.Size = new Size(23, 22);
             this.Botonflecha.Text = "Dibujar flecha | Draw Line";
-            this.Botonflecha.Click += new EventHandler(this.Bflecha);
+            this.Botonflecha.Click += new EventHandler(this.Botonflecha_Click);
             // 
             // toolStripSeparator7
             // 
@@ -1243,7 +1243,7 @@ namespace Screenshot
             this.Bguardar.Name = "Bguardar";
             this.Bguardar.Size = new Size(23, 22);
             this.Bguardar.Text = "Guardar | save";
-            this.Bguardar.Click += new EventHandler(this.toolStripButton7_Click_1);
+            this.Bguardar.Click += new EventHandler(this.Bguardar_Click);
             // 
             // toolStripSeparator8
             // 

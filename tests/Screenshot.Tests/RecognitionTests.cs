@@ -63,7 +63,7 @@ namespace Screenshot.Tests
             Label words = new() { Text = "HOLA MUNDO", Font = new Font("DejaVu Sans", 36, FontStyle.Bold), ForeColor = Color.Black, AutoSize = true, Location = new Point(20, 50) };
             Show(Color.White, Area, words);
             Save save = Capture(Area);
-            Click(save, "toolStripLabel1");
+            Click(save, "BotonOCR");
             return save;
         }
 
